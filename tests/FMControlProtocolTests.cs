@@ -61,6 +61,7 @@ namespace SLASAR20004FM.Tests
             }
             Assert.True(m_FMControl.queryState(out m_RetruDate));
             string log = Radio.LogFrom(offset, "55 FE 54");
+            Assert.Contains("发送数据[55 FE 54 ]", log);
             Assert.Equal(log.IndexOf("发送数据"), log.IndexOf("发送数据[55 FE 54 ]"));
         }
 
