@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 using SLASAR20004FM.ClassPubic;
 using Xunit;
@@ -96,6 +98,15 @@ namespace SLASAR20004FM.Tests
             string log = Radio.LogFrom(offset, "接收事件");
             Assert.Contains("发送数据[55 45 20 BA ]", log);
             Assert.Contains("接收事件[55 45 20 BA ]", log);
+
+            // A second command waiting for the port leaves the reply of the first, still waiting, alone.
+            var funFirst = Task.Run(() => m_FMControl.rateSoundSet(1, 0x20, out int[] funRetruDate));
+            Thread.Sleep(150);
+            Radio.RaiseDataReceived(port);
+            var funSecond = Task.Run(() => m_FMControl.queryState(out int[] funRetruDate));
+            Thread.Sleep(150);
+            Assert.Equal("55*45*20*BA*", m_FMControl.DataReceived);
+            Assert.True(funFirst.Result && funSecond.Result);
         }
     }
 }

@@ -38,13 +38,14 @@ namespace SLASAR20004FM.ClassPubic
         /// command.
         /// </summary>
         private string m_DataReceived = string.Empty;
+        private object m_DataReceivedLock = new object();
         private bool m_bInited;
         private string m_errMsg;
         /// <summary>
         /// Log lines waiting to be written. Filled by writeLog from the caller and serial-event
         /// threads, and drained by writeLogInFile.
         /// </summary>
-        private Queue MessageInfo = new Queue();
+        private Queue MessageInfo = Queue.Synchronized(new Queue());
         private Thread thread_WriteLogInFile;
         //不同厂家的一些控制定义：
         private bool is_SYRERIA;//是否为特定厂家
@@ -196,14 +197,14 @@ namespace SLASAR20004FM.ClassPubic
             funCOMPort.Read(recivelydate, 0, recivelydate.Length);
 
             string tempstr = string.Empty;
-            foreach (byte funData in recivelydate)
+            lock (m_DataReceivedLock)
             {
-                m_DataReceived += funData.ToString("X2") + "*";
-                tempstr += funData.ToString("X2") + " ";
+                foreach (byte funData in recivelydate)
+                {
+                    m_DataReceived += funData.ToString("X2") + "*";
+                    tempstr += funData.ToString("X2") + " ";
+                }
             }
-            // Drops any bytes that arrive between the read and this call. Those bytes appear
-            // neither in DataReceived nor in the log.
-            funCOMPort.DiscardInBuffer();
 
             #region 履历记录
             writeLog("接收事件[" + tempstr + "]");
@@ -253,14 +254,14 @@ namespace SLASAR20004FM.ClassPubic
                 m_errMsg = e.Message;
                 return false;
             }
-            // Cleared before the write so that bytes from an earlier command are not mixed into
-            // this reply.
-            m_DataReceived = string.Empty;
             try
             {
                 // Holds the port for the whole write plus wait, so two commands from different
                 // threads cannot have their replies interleave in DataReceived.
                 Monitor.Enter(m_serialPort);   //锁住串口操作
+                // Cleared before the write so that bytes from an earlier command are not mixed into
+                // this reply.
+                lock (m_DataReceivedLock) m_DataReceived = string.Empty;
                 m_serialPort.Write(funCmd, 0, funCmd.Length);
 
                 #region 履历记录
@@ -838,11 +839,11 @@ namespace SLASAR20004FM.ClassPubic
                 m_errMsg = e.Message;
                 return false;
             }
-            m_DataReceived = string.Empty;
             try
             {
 
                 Monitor.Enter(m_serialPort);   //锁住串口操作
+                lock (m_DataReceivedLock) m_DataReceived = string.Empty;
                 m_serialPort.Write(funCmd, 0, funCmd.Length);
 
                 #region 履历记录
