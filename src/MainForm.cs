@@ -18,7 +18,7 @@ namespace SLASAR20004FM
         /// <summary>
         /// 按通道操作的命令, 如 rateNormalUp
         /// </summary>
-        private delegate bool funChannelCommand(int funChannelID, out int[] funRetruDate);
+        private delegate bool funChannelCommand(int funChannelID, out int[] funReturnData);
 
         public MainForm()
         {
@@ -52,8 +52,8 @@ namespace SLASAR20004FM
 
         private void funRun(object sender, funChannelCommand funCommand)
         {
-            int[] funRetruDate;
-            funShowResult(((Button)sender).Text, funCommand(funChannelID(), out funRetruDate));
+            int[] funReturnData;
+            funShowResult(((Button)sender).Text, funCommand(funChannelID(), out funReturnData));
         }
 
         private void btnOpen_Click(object sender, EventArgs e)
@@ -92,8 +92,8 @@ namespace SLASAR20004FM
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            int[] funRetruDate;
-            funShowResult(btnQuery.Text, m_FMControl.queryState(out funRetruDate));
+            int[] funReturnData;
+            funShowResult(btnQuery.Text, m_FMControl.queryState(out funReturnData));
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -107,11 +107,11 @@ namespace SLASAR20004FM
         private void btnSetRate_Click(object sender, EventArgs e)
         {
             int funRate;
-            int[] funRetruDate;
+            int[] funReturnData;
             if (!int.TryParse(txtRate.Text, out funRate))
                 funWriteResult(btnSetRate.Text, "频率输入有误.");
             else
-                funShowResult(btnSetRate.Text, m_FMControl.setRate(funChannelID(), funRate, out funRetruDate));
+                funShowResult(btnSetRate.Text, m_FMControl.setRate(funChannelID(), funRate, out funReturnData));
         }
 
         /// <summary>
@@ -120,11 +120,11 @@ namespace SLASAR20004FM
         private void btnSetSound_Click(object sender, EventArgs e)
         {
             int funSoundVol;
-            int[] funRetruDate;
+            int[] funReturnData;
             if (!int.TryParse(txtSound.Text, NumberStyles.HexNumber, null, out funSoundVol))
                 funWriteResult(btnSetSound.Text, "声音值输入有误.");
             else
-                funShowResult(btnSetSound.Text, m_FMControl.rateSoundSet(funChannelID(), funSoundVol, out funRetruDate));
+                funShowResult(btnSetSound.Text, m_FMControl.rateSoundSet(funChannelID(), funSoundVol, out funReturnData));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace SLASAR20004FM.Tests
     public class FMControlProtocolTests : IDisposable
     {
         private readonly FMControlProtocol m_FMControl = new FMControlProtocol();
-        private int[] m_RetruDate;
+        private int[] m_ReturnData;
 
         public void Dispose()
         {
@@ -23,7 +23,7 @@ namespace SLASAR20004FM.Tests
         [Fact]
         public void CommandsBeforeInitFail()
         {
-            Assert.False(m_FMControl.queryState(out m_RetruDate));
+            Assert.False(m_FMControl.queryState(out m_ReturnData));
             Assert.Equal("端口未能初始化.", m_FMControl.ErrorMessage);
             var funSearch = new FMControlProtocol();
             Assert.False(funSearch.searchRate());
@@ -35,11 +35,11 @@ namespace SLASAR20004FM.Tests
         {
             var funCommands = new Func<int, bool>[]
             {
-                c => m_FMControl.rateNormalUp(c, out m_RetruDate), c => m_FMControl.rateNormalDown(c, out m_RetruDate),
-                c => m_FMControl.rateMicroUp(c, out m_RetruDate), c => m_FMControl.rateMicroDown(c, out m_RetruDate),
-                c => m_FMControl.rateSoundUp(c, out m_RetruDate), c => m_FMControl.rateSoundDown(c, out m_RetruDate),
-                c => m_FMControl.rateSoundMin(c, out m_RetruDate), c => m_FMControl.rateSoundNor(c, out m_RetruDate),
-                c => m_FMControl.setRate(c, 1318, out m_RetruDate), c => m_FMControl.rateSoundSet(c, 0x20, out m_RetruDate),
+                c => m_FMControl.rateNormalUp(c, out m_ReturnData), c => m_FMControl.rateNormalDown(c, out m_ReturnData),
+                c => m_FMControl.rateMicroUp(c, out m_ReturnData), c => m_FMControl.rateMicroDown(c, out m_ReturnData),
+                c => m_FMControl.rateSoundUp(c, out m_ReturnData), c => m_FMControl.rateSoundDown(c, out m_ReturnData),
+                c => m_FMControl.rateSoundMin(c, out m_ReturnData), c => m_FMControl.rateSoundNor(c, out m_ReturnData),
+                c => m_FMControl.setRate(c, 1318, out m_ReturnData), c => m_FMControl.rateSoundSet(c, 0x20, out m_ReturnData),
             };
             foreach (var funCommand in funCommands)
             {
@@ -58,10 +58,10 @@ namespace SLASAR20004FM.Tests
             long offset = Radio.LogLength();
             foreach (int funSoundVol in new[] { 0x40, -1 })
             {
-                Assert.False(m_FMControl.rateSoundSet(1, funSoundVol, out m_RetruDate));
+                Assert.False(m_FMControl.rateSoundSet(1, funSoundVol, out m_ReturnData));
                 Assert.Equal("声音值错误.", m_FMControl.ErrorMessage);
             }
-            Assert.True(m_FMControl.queryState(out m_RetruDate));
+            Assert.True(m_FMControl.queryState(out m_ReturnData));
             string log = Radio.LogFrom(offset, "55 FE 54");
             Assert.Contains("发送数据[55 FE 54 ]", log);
             Assert.Equal(log.IndexOf("发送数据"), log.IndexOf("发送数据[55 FE 54 ]"));
@@ -72,7 +72,7 @@ namespace SLASAR20004FM.Tests
         {
             Assert.True(m_FMControl.Init(Radio.Port));
             long offset = Radio.LogLength();
-            Assert.True(m_FMControl.setRate(1, 1747, out m_RetruDate));
+            Assert.True(m_FMControl.setRate(1, 1747, out m_ReturnData));
             Assert.Contains("发送数据[55 41 06 D3 70 ]", Radio.LogFrom(offset, "70 ]"));
         }
 
@@ -80,7 +80,7 @@ namespace SLASAR20004FM.Tests
         public void AbsentPortFailsAtTheFirstCommand()
         {
             Assert.True(m_FMControl.Init("/tmp/ttyFM-absent"));
-            Assert.False(m_FMControl.queryState(out m_RetruDate));
+            Assert.False(m_FMControl.queryState(out m_ReturnData));
             Assert.Contains("No such file or directory", m_FMControl.ErrorMessage);
         }
 
@@ -88,11 +88,11 @@ namespace SLASAR20004FM.Tests
         public void ReplyIsCollectedAsHexAndLogged()
         {
             Assert.True(m_FMControl.Init(Radio.Port));
-            Assert.True(m_FMControl.queryState(out m_RetruDate));
+            Assert.True(m_FMControl.queryState(out m_ReturnData));
             var port = (System.IO.Ports.SerialPort)Radio.Field(m_FMControl, "m_serialPort");
             Radio.RaiseDataReceived(port);  // takes in what earlier tests left unread
             long offset = Radio.LogLength();
-            Assert.True(m_FMControl.rateSoundSet(1, 0x20, out m_RetruDate));
+            Assert.True(m_FMControl.rateSoundSet(1, 0x20, out m_ReturnData));
             Radio.RaiseDataReceived(port);
             Assert.Equal("55*45*20*BA*", m_FMControl.DataReceived);
             string log = Radio.LogFrom(offset, "接收事件");
@@ -100,10 +100,10 @@ namespace SLASAR20004FM.Tests
             Assert.Contains("接收事件[55 45 20 BA ]", log);
 
             // A second command waiting for the port leaves the reply of the first, still waiting, alone.
-            var funFirst = Task.Run(() => m_FMControl.rateSoundSet(1, 0x20, out int[] funRetruDate));
+            var funFirst = Task.Run(() => m_FMControl.rateSoundSet(1, 0x20, out int[] funReturnData));
             Thread.Sleep(150);
             Radio.RaiseDataReceived(port);
-            var funSecond = Task.Run(() => m_FMControl.queryState(out int[] funRetruDate));
+            var funSecond = Task.Run(() => m_FMControl.queryState(out int[] funReturnData));
             Thread.Sleep(150);
             Assert.Equal("55*45*20*BA*", m_FMControl.DataReceived);
             Assert.True(funFirst.Result && funSecond.Result);

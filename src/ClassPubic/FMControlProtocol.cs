@@ -232,11 +232,11 @@ namespace SLASAR20004FM.ClassPubic
         /// <summary>
         /// 基础操作
         /// </summary>
-        /// <param name="funRetruDate">返回数据</param>
+        /// <param name="funReturnData">返回数据</param>
         /// <returns>true:成功</returns>
-        public bool baseCortrol(Byte[] funCmd, out int[] funRetruDate)
+        public bool baseCortrol(Byte[] funCmd, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
 
             if (!m_bInited)
             {
@@ -295,7 +295,7 @@ namespace SLASAR20004FM.ClassPubic
         /// <summary>
         /// 查询当前状态.
         /// </summary>
-        /// <param name="funRetruDate">返回状态有误:
+        /// <param name="funReturnData">返回状态有误:
         /// 返回数据的第一个与第二个字节:0xE0:模块初始化完成 0xE1:模块初始化未完成
         /// 第三个与第四个字节  :加密机与模块通讯诊断 0x00回答第一/二个字节时转换数据盒的工作状态；0xFF回答第一/二个字节时加密机工作状态；
         /// 第五个字节:车用加密机温度
@@ -304,21 +304,21 @@ namespace SLASAR20004FM.ClassPubic
         /// 第八个:最后1次无线通讯信号的信号强弱程度,信号分为0~4档,2以下不能稳定接收
         /// </param>
         /// <returns>true:成功</returns>
-        public bool queryState(out int[] funRetruDate)
+        public bool queryState(out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             Byte[] funCmd = new Byte[3];
             funCmd[0] = 0x55;
             funCmd[1] = 0xFE;
             funCmd[2] = 0x54;
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
         /// 开启1-4路通道上行频率
         /// </summary>
         /// <param name="funChannelID">通道标识 1-4路</param>
-        /// <param name="funRetruDate">true:成功
+        /// <param name="funReturnData">true:成功
         /// 电台通道初始化时默认为关闭状态(上下行频率处于正常模式);
         /// 电台通道初始化成功后发送00 09 00 55 01 56指令开启 1 号电台通道上行频率;
         /// 发送00 09 00 55 02 57指令关闭该通道的上行频率;
@@ -332,9 +332,9 @@ namespace SLASAR20004FM.ClassPubic
         /// 我司目前电台是开启关闭 v00 11 00 55 01 56/ 00 11 00 55 02 57操作；
         /// </param>
         /// <returns>true:成功</returns>
-        public bool rateNormalUp(int funChannelID, out int[] funRetruDate)
+        public bool rateNormalUp(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             // Returns false, with nothing sent, for a channel outside 1-4.
             if (funChannelID < 1 || funChannelID > 4)
             {
@@ -364,18 +364,18 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x5C;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
         /// 关闭1-4路通道上行频率
         /// </summary>
         /// <param name="funChannelID">通道标识1-4路</param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool rateNormalDown(int funChannelID, out int[] funRetruDate)
+        public bool rateNormalDown(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -404,7 +404,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x5D;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         //++++++++++++极小频率控制
@@ -412,7 +412,7 @@ namespace SLASAR20004FM.ClassPubic
         /// 开启1-4路通道上行极小频率
         /// </summary>
         /// <param name="funChannelID">通道标识 1-4路</param>
-        /// <param name="funRetruDate">true:成功
+        /// <param name="funReturnData">true:成功
         /// 本产品无上不行 极小频率控制
         /// 此为初始化默认时(上下行频率处于极小频率模式)要求路
         /// 公司的语音交换机必须要有开启关闭的指令，语音因	由公司
@@ -421,9 +421,9 @@ namespace SLASAR20004FM.ClassPubic
         /// 高速公路通函[2011]987 号;
         /// </param>
         /// <returns>true:成功</returns>
-        public bool rateMicroUp(int funChannelID, out int[] funRetruDate)
+        public bool rateMicroUp(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -452,18 +452,18 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x6C;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
         /// 关闭1-4路通道上行极小频率
         /// </summary>
         /// <param name="funChannelID">通道标识1-4路</param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool rateMicroDown(int funChannelID, out int[] funRetruDate)
+        public bool rateMicroDown(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -492,7 +492,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x6D;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
 
@@ -503,13 +503,13 @@ namespace SLASAR20004FM.ClassPubic
         /// 开启1-4路通道声音上行关闭
         /// </summary>
         /// <param name="funChannelID">通道标识 1-4路</param>
-        /// <param name="funRetruDate">true:成功
+        /// <param name="funReturnData">true:成功
         /// 本产品无上不行 极小频率控制
         /// </param>
         /// <returns>true:成功</returns>
-        public bool rateSoundUp(int funChannelID, out int[] funRetruDate)
+        public bool rateSoundUp(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -538,18 +538,18 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x7C;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
         /// 关闭1-4路通道声音上行关闭
         /// </summary>
         /// <param name="funChannelID">通道标识1-4路</param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool rateSoundDown(int funChannelID, out int[] funRetruDate)
+        public bool rateSoundDown(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -578,7 +578,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x7D;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         //++++++++++++声音最大与最小控制
@@ -587,13 +587,13 @@ namespace SLASAR20004FM.ClassPubic
         /// 开启1-4路通道声音最小
         /// </summary>
         /// <param name="funChannelID">通道标识 1-4路</param>
-        /// <param name="funRetruDate">true:成功
+        /// <param name="funReturnData">true:成功
         /// 本产品无上不行 极小频率控制
         /// </param>
         /// <returns>true:成功</returns>
-        public bool rateSoundMin(int funChannelID, out int[] funRetruDate)
+        public bool rateSoundMin(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -622,18 +622,18 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x8C;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
         /// 开启1-4路通道声音最大
         /// </summary>
         /// <param name="funChannelID">通道标识1-4路</param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool rateSoundNor(int funChannelID, out int[] funRetruDate)
+        public bool rateSoundNor(int funChannelID, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -662,7 +662,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x8D;
                     break;
             }
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
 
@@ -674,11 +674,11 @@ namespace SLASAR20004FM.ClassPubic
         /// 设置范围:131.8~174.7(单位0.1Hz)
         /// 如设置某通道频率为131.8,则输入1318.注:电台出厂仅设置9个频点.
         /// </param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool setRate(int funChannelID, int funRate, out int[] funRetruDate)
+        public bool setRate(int funChannelID, int funRate, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -735,7 +735,7 @@ namespace SLASAR20004FM.ClassPubic
             }
             // Sends the low byte of the check value.
             funCmd[4] = BitConverter.GetBytes(funBCC)[0];
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -745,11 +745,11 @@ namespace SLASAR20004FM.ClassPubic
         /// <param name="funSoundVol">声音
         /// 设置范围:00~3F
         /// </param>
-        /// <param name="funRetruDate">true:成功</param>
+        /// <param name="funReturnData">true:成功</param>
         /// <returns>true:成功</returns>
-        public bool rateSoundSet(int funChannelID, int funSoundVol, out int[] funRetruDate)
+        public bool rateSoundSet(int funChannelID, int funSoundVol, out int[] funReturnData)
         {
-            funRetruDate = null;
+            funReturnData = null;
             if (funChannelID < 1 || funChannelID > 4)
             {
                 m_errMsg = "通道号错误.";
@@ -805,7 +805,7 @@ namespace SLASAR20004FM.ClassPubic
                 funBCC = funBCC - 255;
             }
             funCmd[3] = BitConverter.GetBytes(funBCC)[0];
-            return baseCortrol(funCmd, out funRetruDate);
+            return baseCortrol(funCmd, out funReturnData);
         }
 
         /// <summary>
