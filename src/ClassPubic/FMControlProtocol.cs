@@ -234,7 +234,7 @@ namespace SLASAR20004FM.ClassPubic
         /// </summary>
         /// <param name="funReturnData">返回数据</param>
         /// <returns>true:成功</returns>
-        public bool baseCortrol(Byte[] funCmd, out int[] funReturnData)
+        public bool baseControl(Byte[] funCmd, out int[] funReturnData)
         {
             funReturnData = null;
 
@@ -311,7 +311,7 @@ namespace SLASAR20004FM.ClassPubic
             funCmd[0] = 0x55;
             funCmd[1] = 0xFE;
             funCmd[2] = 0x54;
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x5C;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x5D;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         //++++++++++++极小频率控制
@@ -452,7 +452,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x6C;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x6D;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
 
@@ -538,7 +538,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x7C;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x7D;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         //++++++++++++声音最大与最小控制
@@ -622,7 +622,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x8C;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace SLASAR20004FM.ClassPubic
                     funCmd[2] = 0x8D;
                     break;
             }
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
 
@@ -735,7 +735,7 @@ namespace SLASAR20004FM.ClassPubic
             }
             // Sends the low byte of the check value.
             funCmd[4] = BitConverter.GetBytes(funBCC)[0];
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
@@ -805,7 +805,7 @@ namespace SLASAR20004FM.ClassPubic
                 funBCC = funBCC - 255;
             }
             funCmd[3] = BitConverter.GetBytes(funBCC)[0];
-            return baseCortrol(funCmd, out funReturnData);
+            return baseControl(funCmd, out funReturnData);
         }
 
         /// <summary>
