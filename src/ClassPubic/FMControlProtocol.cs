@@ -192,14 +192,14 @@ namespace SLASAR20004FM.ClassPubic
         private void m_serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             SerialPort funCOMPort = (SerialPort)sender;
-            Byte[] recivelydate = new byte[funCOMPort.BytesToRead];
+            Byte[] funReceivedData = new byte[funCOMPort.BytesToRead];
 
-            funCOMPort.Read(recivelydate, 0, recivelydate.Length);
+            funCOMPort.Read(funReceivedData, 0, funReceivedData.Length);
 
             string tempstr = string.Empty;
             lock (m_DataReceivedLock)
             {
-                foreach (byte funData in recivelydate)
+                foreach (byte funData in funReceivedData)
                 {
                     m_DataReceived += funData.ToString("X2") + "*";
                     tempstr += funData.ToString("X2") + " ";
@@ -704,21 +704,21 @@ namespace SLASAR20004FM.ClassPubic
                     break;
             }
 
-            Byte[] funCmdDate = BitConverter.GetBytes(funRate);
-            if (funCmdDate == null)
+            Byte[] funCmdData = BitConverter.GetBytes(funRate);
+            if (funCmdData == null)
             {
                 m_errMsg = "频率输入有误.";
                 return false;
             }
-            if (funCmdDate.Length != 4)
+            if (funCmdData.Length != 4)
             {
                 m_errMsg = "频率输入有误.";
                 return false;
             }
             // BitConverter returns little-endian bytes on Windows, so index 1 is the high byte.
             // For example 1318 = 0x0526 is sent as 05 26.
-            funCmd[2] = funCmdDate[1];
-            funCmd[3] = funCmdDate[0];
+            funCmd[2] = funCmdData[1];
+            funCmd[3] = funCmdData[0];
 
             // Sum of the four bytes. Each byte's parse to hex text and back gives its own value.
             int funBCC = Convert.ToInt32(funCmd[0].ToString("X2"), 16) +
@@ -781,18 +781,18 @@ namespace SLASAR20004FM.ClassPubic
                     break;
             }
 
-            Byte[] funCmdDate = BitConverter.GetBytes(funSoundVol);
-            if (funCmdDate == null)
+            Byte[] funCmdData = BitConverter.GetBytes(funSoundVol);
+            if (funCmdData == null)
             {
                 m_errMsg = "声音值输入有误.";
                 return false;
             }
-            if (funCmdDate.Length <= 0)
+            if (funCmdData.Length <= 0)
             {
                 m_errMsg = "声音值输入有误.";
                 return false;
             }
-            funCmd[2] = funCmdDate[0];
+            funCmd[2] = funCmdData[0];
 
             // The largest sum is 0x55 + 0x48 + 0x3F = 220, so the 255 reduction below is never
             // reached for accepted input. For example, channel 1 at volume 0x20 gives 0x55 + 0x45
