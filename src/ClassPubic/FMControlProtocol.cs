@@ -720,11 +720,8 @@ namespace SLASAR20004FM.ClassPubic
             funCmd[2] = funCmdData[1];
             funCmd[3] = funCmdData[0];
 
-            // Sum of the four bytes. Each byte's parse to hex text and back gives its own value.
-            int funBCC = Convert.ToInt32(funCmd[0].ToString("X2"), 16) +
-                            Convert.ToInt32(funCmd[1].ToString("X2"), 16) +
-                            Convert.ToInt32(funCmd[2].ToString("X2"), 16) +
-                            Convert.ToInt32(funCmd[3].ToString("X2"), 16);
+            // Sum of the four bytes.
+            int funBCC = funCmd[0] + funCmd[1] + funCmd[2] + funCmd[3];
             // Over 255, the sum is reduced by 255, not 256. For example 1747 = 0x06D3 on channel 1
             // gives 0x55 + 0x41 + 0x06 + 0xD3 = 367, and 367 - 255 = 112 = 0x70. The sum of four
             // bytes can reach 1020, and one subtraction can still leave it above 255; the next
@@ -797,9 +794,7 @@ namespace SLASAR20004FM.ClassPubic
             // The largest sum is 0x55 + 0x48 + 0x3F = 220, so the 255 reduction below is never
             // reached for accepted input. For example, channel 1 at volume 0x20 gives 0x55 + 0x45
             // + 0x20 = 0xBA.
-            int funBCC = Convert.ToInt32(funCmd[0].ToString("X2"), 16) +
-                            Convert.ToInt32(funCmd[1].ToString("X2"), 16) +
-                            Convert.ToInt32(funCmd[2].ToString("X2"), 16);
+            int funBCC = funCmd[0] + funCmd[1] + funCmd[2];
             if (funBCC > 255)
             {
                 funBCC = funBCC - 255;
